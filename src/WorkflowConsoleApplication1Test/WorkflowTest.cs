@@ -2,12 +2,10 @@ using System;
 using WorkflowConsoleApplication1;
 using System.Activities.Statements;
 using NUnit.Framework;
-using System.Activities.Tracking;
 using System.Activities;
 using Microsoft.Activities.Tracking;
 using Microsoft.Activities.UnitTesting;
 using System.Reflection;
-using System.Activities.ExpressionParser;
 using System.ComponentModel.Design;
 
 
@@ -28,7 +26,7 @@ namespace Test
         [Test]
         public void RunReplacedWorkflows()
         {
-            var injector = new XamlInjector(@"c:\source\WorkflowConsoleApplication1\WorkflowConsoleApplication1\Workflow1.xaml",
+            var injector = new XamlInjector("Workflow1.xaml",
                 typeof(MyOwnActivity).Assembly);
 
             injector.ReplaceAll(typeof(MyOwnActivity), typeof(MyOwnActivityMock));
